@@ -1,0 +1,5 @@
+// Stand-in for the ad SDK's AdRequest: the ad client interfaces name it, nothing calls a member.
+namespace GoogleMobileAds.Api {
+    public class AdRequest {
+    }
+}

@@ -16,6 +16,7 @@ public class score_board : MonoBehaviour {
 		high_level_score_int = PlayerPrefs.GetInt("high level score",high_level_score_int);
 		time_string = PlayerPrefs.GetString("time",time_string);
 		total_time_string = PlayerPrefs.GetString("total time",total_time_string);
+		Game_Complete();
 		// The best is saved before it is capped, so the stored value can exceed 15.
 		if(level_score_int > high_level_score_int)
 		{

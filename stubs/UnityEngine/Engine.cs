@@ -70,15 +70,13 @@ namespace UnityEngine
         public static void Press(GameObject target)
         {
             mouseDown = true;
-            target?.SendMessage("OnMouseDown");
-            Frame();
+            Frame(target, "OnMouseDown");
         }
 
         /// <summary>The release, over the object or after the pointer left it, for one frame.</summary>
         public static void Release(GameObject target, bool over)
         {
-            target?.SendMessage(over ? "OnMouseUpAsButton" : "OnMouseExit");
-            Frame();
+            Frame(target, over ? "OnMouseUpAsButton" : "OnMouseExit");
         }
 
         /// <summary>A key released, for one frame.</summary>
@@ -88,11 +86,17 @@ namespace UnityEngine
             Frame();
         }
 
-        /// <summary>
-        /// Start for each script newly enabled on an active object, then Update for the rest, then
-        /// physics, then the scene load that was asked for.
-        /// </summary>
         public static void Frame()
+        {
+            Frame(null, null);
+        }
+
+        /// <summary>
+        /// Start for each script newly enabled on an active object, then the input's message to the
+        /// object under the pointer, then Update for the started scripts, then physics, then the
+        /// scene load that was asked for.
+        /// </summary>
+        static void Frame(GameObject target, string message)
         {
             var live = objects.ToList();
             foreach (var script in live.SelectMany(Scripts))
@@ -103,6 +107,7 @@ namespace UnityEngine
                     Call(script, "Start");
                 }
             }
+            target?.SendMessage(message);
             foreach (var script in live.SelectMany(Scripts))
             {
                 if (script.started)

@@ -1,41 +1,41 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The tests share the engine's one world, so they run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-public class StartTests
+public class StartTests : PlayTest
 {
     [Fact]
     public void StartButton_ShowsItsPress_AndStartsPlay()
     {
-        var log = new StringWriter();
-        Engine.output = log;
-        Engine.Begin(null);
-        var floor = new GameObject("floor").AddComponent<main_handler>();
-        var sound = new GameObject("sound");
-        sound.AddComponent<AudioSource>();
-        sound.AddComponent<sounds>().audioclip_ = new[] { new AudioClip { name = "click" } };
-        var start = new GameObject("start");
-        var sprite = start.AddComponent<SpriteRenderer>();
-        var button = start.AddComponent<ActionBtn>();
-        button.targetobject = start;
-        button.methodname = "start_btn";
-        button.normal = sprite.sprite = new Sprite { name = "start" };
-        button.actived = new Sprite { name = "start_actived" };
-        var starter = start.AddComponent<start_button>();
-        starter.target = floor.gameObject;
-        starter.sound_play = sound;
+        Engine.Load(1);
         Engine.Frame();
+        var start = Find("start");
+        var button = start.GetComponent<ActionBtn>();
+        var sprite = start.GetComponent<SpriteRenderer>();
 
         Engine.Press(start);
         Assert.Same(button.actived, sprite.sprite);
         Engine.Release(start, true);
 
         Assert.Same(button.normal, sprite.sprite);
-        Assert.Equal(1, floor.gamestate);
-        Assert.Contains("sound click", log.ToString());
+        Assert.Equal(1, Find("floor").GetComponent<main_handler>().gamestate);
+        Assert.Equal(1, Count("sound click"));
         Assert.False(start.activeSelf);
+    }
+
+    [Fact]
+    public void TapBeforeTheStart_ChangesNothing()
+    {
+        Engine.Load(2);
+        Engine.Frame();
+        var player = Find("player").transform;
+        var before = player.position;
+
+        Engine.Press(null);
+        Engine.Run(1);
+
+        Assert.Equal(before, player.position);
+        Assert.Equal(0, Find("floor").GetComponent<main_handler>().gamestate);
+        Assert.False(Find("floor").GetComponent<puppy_current>().enabled);
+        Assert.True(Find("start").activeSelf);
     }
 }

@@ -170,10 +170,11 @@ namespace UnityEngine
         static IEnumerable<Behaviour> Scripts(GameObject gameObject) =>
             gameObject.components.OfType<MonoBehaviour>().ToList().Where(script => !script.destroyed && script.enabled && !gameObject.destroyed && gameObject.activeInHierarchy);
 
-        static void Call(Behaviour script, string method)
+        /// <summary>Calls the named method, private ones too, where the component has it.</summary>
+        internal static void Call(Component component, string method)
         {
-            script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                ?.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
+            component.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                ?.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
         }
 
         static string Format(params float[] values) =>

@@ -102,8 +102,7 @@ namespace UnityEngine
         {
             foreach (var component in components.ToList())
             {
-                var method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                method?.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
+                Engine.Call(component, methodName);
             }
         }
 

@@ -92,6 +92,7 @@ public class ActionBtn : MonoBehaviour
             }
             else {
                 spriteRenderer.sprite = normal;
+                transform.localScale = initialscale;
                 PlaySound();
             }
         }
@@ -124,6 +125,7 @@ public class ActionBtn : MonoBehaviour
             }
             else {
                 spriteRenderer.sprite = normal;
+                transform.localScale = initialscale;
             }
         }
         else {

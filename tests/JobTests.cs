@@ -24,6 +24,14 @@ public class JobTests : PlayTest
         Assert.Same(button.actived, sprite.sprite);
         Assert.Equal(0, Engine.level);
 
+        // With no actived sprite a press shrinks the button, and release or exit restores its size.
+        button.dontreturnnormalstate = false;
+        button.actived = null;
+        Tap("toggle");
+        Engine.Press(toggle);
+        Engine.Release(toggle, false);
+        Assert.Equal(1, toggle.transform.localScale.x);
+
         var play = Find("play");
         Engine.Press(play);
         Assert.Equal("play_actived", play.GetComponent<SpriteRenderer>().sprite.name);

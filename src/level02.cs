@@ -41,9 +41,8 @@ public class level02 : MonoBehaviour
             {
 				screen.SetActive(true);
                 // This branch repeats every frame while gamestate stays 1 and the animal is past
-                // bound.
-                level_score++;
-                PlayerPrefs.SetInt("level score", level_score);
+                // bound, so it saves the score read in Start plus one, not a count of frames.
+                PlayerPrefs.SetInt("level score", level_score+1);
             }
         }
     }

@@ -56,11 +56,10 @@ public class level03 : MonoBehaviour {
 				
 				else
 				{
-					// This branch runs every frame after the pet is past the edge, so the score
-					// keeps rising unless the screen object stops this level.
+					// This branch runs every frame after the pet is past the edge, so it saves the
+					// score read in Start plus one, not a count of frames.
 					screen.SetActive(true);
-					level_score+=1;
-					PlayerPrefs.SetInt("level score", level_score);
+					PlayerPrefs.SetInt("level score", level_score+1);
 				}
 			
 		}

@@ -50,8 +50,7 @@ if (this.GetComponent<main_handler>().gamestate == 1) {
 						else
 						{
 						screen.SetActive(true);
-						level_score+=1;
-						PlayerPrefs.SetInt("level score", level_score);
+						PlayerPrefs.SetInt("level score", level_score+1);
 					}
 				}
 		}

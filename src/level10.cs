@@ -46,8 +46,7 @@ void Update () {
 						else
 						{
 						screen.SetActive(true);
-						level_score+=1;
-						PlayerPrefs.SetInt("level score", level_score);
+						PlayerPrefs.SetInt("level score", level_score+1);
 					}
 		}
 	}

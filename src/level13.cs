@@ -62,8 +62,7 @@ public class level13 : MonoBehaviour {
 					else
 					{
 						screen.SetActive(true);
-						level_score+=1;
-						PlayerPrefs.SetInt("level score", level_score);
+						PlayerPrefs.SetInt("level score", level_score+1);
 					}
 				}
 		}

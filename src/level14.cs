@@ -74,8 +74,7 @@ public class level14 : MonoBehaviour {
 				else
 				{
 				    screen.SetActive(true);
-					level_score+=1;
-					PlayerPrefs.SetInt("level score", level_score);
+					PlayerPrefs.SetInt("level score", level_score+1);
 				}
     	}
 }

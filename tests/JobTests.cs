@@ -61,7 +61,7 @@ public class JobTests : PlayTest
 
         Assert.Equal(level + 1, Engine.level);
         // level01 starts the score again from 0.
-        Assert.InRange(PlayerPrefs.GetInt("level score"), level == 1 ? 1 : 1001, level == 1 ? 999 : int.MaxValue);
+        Assert.Equal(level == 1 ? 1 : 1001, PlayerPrefs.GetInt("level score"));
     }
 
     [Fact]

@@ -38,7 +38,7 @@ public class gun_act : MonoBehaviour {
                 sound_play.audio.Play();
                 check = true;
                 transform.LookAt(new Vector3(target1.transform.position.x, target1.transform.position.y, target1.transform.position.z));
-                transform.Rotate(new Vector3(transform.rotation.x, 90, transform.rotation.z));
+                transform.Rotate(new Vector3(0, 90, 0));
             }
         }
         if (check)

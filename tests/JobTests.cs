@@ -28,6 +28,7 @@ public class JobTests : PlayTest
         button.dontreturnnormalstate = false;
         button.actived = null;
         Tap("toggle");
+        Assert.Equal(1, toggle.transform.localScale.x);
         Engine.Press(toggle);
         Engine.Release(toggle, false);
         Assert.Equal(1, toggle.transform.localScale.x);

@@ -5,7 +5,7 @@ public class level02 : MonoBehaviour
     public GameObject player, start;
     float bound;
     int level_score;
-    bool check;
+    bool falling;
     public float speedx, speedy, upper_limit, lower_limit;
     public GameObject sound_play, screen;
 
@@ -15,7 +15,7 @@ public class level02 : MonoBehaviour
         // Continues the score saved by the previous level. If the key is absent, the current
         // level_score of 0 is used.
         level_score = PlayerPrefs.GetInt("level score", level_score);
-        check = false;
+        falling = false;
         Vector3 a = Camera.main.ScreenToWorldPoint(new Vector3(0, 0, 0));
         // bound is one unit beyond the left screen edge, so the animal leaves fully before escape
         // counts.
@@ -49,23 +49,23 @@ public class level02 : MonoBehaviour
 
     void puppy_move()
     {
-        // Rises at speedy until upper_limit, then check keeps it falling until lower_limit. There
-        // the landing sound plays and check resets.
-        if (player.transform.position.y < upper_limit && check == false)
+        // Rises at speedy until upper_limit, then falling keeps it descending until lower_limit.
+        // There the landing sound plays and falling is cleared.
+        if (player.transform.position.y < upper_limit && falling == false)
         {
             player.transform.position = player.transform.position + new Vector3(-Time.deltaTime * speedx, Time.deltaTime * speedy, 0);
-            check = false;
+            falling = false;
         }
         else if (player.transform.position.y > lower_limit)
         {
             player.transform.position = player.transform.position + new Vector3(-Time.deltaTime * speedx, -(Time.deltaTime * speedy), 0);
-            check = true;
+            falling = true;
         }
         else
         {
             sound_play.audio.clip = sound_play.GetComponent<sounds>().audioclip_[2];
             sound_play.audio.Play();
-            check = false;
+            falling = false;
         }
     }
     void killed()

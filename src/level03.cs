@@ -11,7 +11,7 @@ public class level03 : MonoBehaviour {
 	public GameObject fake_add;
 	float bound;
 	int level_score;
-	bool check;
+	bool falling;
 	public int gamestate;
 	public float speedx, speedy, upper_limit, lower_limit;
 	public GameObject sound_play;
@@ -22,7 +22,7 @@ public class level03 : MonoBehaviour {
 		// The stored score carries over between levels; the field's own value only serves as the
 		// default when no key exists yet.
 		level_score = PlayerPrefs.GetInt("level score", level_score);
-		check = false;
+		falling = false;
 		Vector3 pos1 = Camera.main.ScreenToWorldPoint(new Vector3(0,0, 0));
 		// One world unit past the left screen edge, so the pet counts as across only once it is
 		// fully off screen.
@@ -70,21 +70,21 @@ public class level03 : MonoBehaviour {
 	/// </summary>
 	void puppy_move()
 	{
-						if(player.transform.position.y<upper_limit && !check)
+						if(player.transform.position.y<upper_limit && !falling)
 						{
 							player.transform.position += new Vector3(-Time.deltaTime*speedx,Time.deltaTime*speedy,0);
-							check=false;
+							falling=false;
 						}
 						else if (player.transform.position.y > lower_limit)
 						{
 							player.transform.position += new Vector3(-Time.deltaTime*speedx,-(Time.deltaTime*speedy),0);
-							check = true;
+							falling = true;
 						} 
 						else
 						{
 							sound_play.audio.clip = sound_play.GetComponent<sounds>().audioclip_[2];
 							sound_play.audio.Play();
-							check = false;
+							falling = false;
 						}
 	
 		

@@ -11,7 +11,7 @@ public class level05 : MonoBehaviour {
 	float bound;
 	public int level;
 	int level_score;
-	bool check;
+	bool falling;
 	public float time, time_limit;
 	public float speedx, speedy, upper_limit, lower_limit;
 	public GameObject sound_play;
@@ -19,7 +19,7 @@ public class level05 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		level_score = PlayerPrefs.GetInt("level score", level_score);
-		check = false;
+		falling = false;
 		Vector3 pos1 = Camera.main.ScreenToWorldPoint(new Vector3(0,0, 0));
 		bound = pos1.x-1f;
 		
@@ -57,21 +57,21 @@ if (this.GetComponent<main_handler>().gamestate == 1) {
 		
 		void puppy_move()
 	{
-						if(player.transform.position.y<upper_limit && !check)
+						if(player.transform.position.y<upper_limit && !falling)
 						{
 							player.transform.position += new Vector3(-Time.deltaTime*speedx,Time.deltaTime*speedy,0);
-							check=false;
+							falling=false;
 						}
 						else if (player.transform.position.y > lower_limit)
 						{
 							player.transform.position += new Vector3(-Time.deltaTime*speedx,-(Time.deltaTime*speedy),0);
-							check = true;
+							falling = true;
 						} 
 						else
 						{
 							sound_play.audio.clip = sound_play.GetComponent<sounds>().audioclip_[2];
 							sound_play.audio.Play();
-							check = false;
+							falling = false;
 						}
 	
 		

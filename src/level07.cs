@@ -13,7 +13,7 @@ public class level07 : MonoBehaviour {
 	public GameObject ball_replace;
 	float bound;
 	int level_score;
-	bool check, check2, check3;
+	bool falling, check2, check3;
 	public int gamestate;
 	public float speedx, speedy, time, upper_limit, lower_limit;
 	public GameObject sound_play;
@@ -22,7 +22,7 @@ public class level07 : MonoBehaviour {
 	void Start () {
 		level_score = PlayerPrefs.GetInt("level score", level_score);
 		time = 0;
-		check = false;
+		falling = false;
 		
 		check2 = true;
 		check3 = true;
@@ -106,21 +106,21 @@ public class level07 : MonoBehaviour {
 	  /// </summary>
 	  void puppy_move(int a)
 	{
-						if(player.transform.position.y<upper_limit && !check)
+						if(player.transform.position.y<upper_limit && !falling)
 						{
 							player.transform.position += new Vector3(Time.deltaTime*speedx*a,Time.deltaTime*speedy,0);
-							check=false;
+							falling=false;
 						}
 						else if (player.transform.position.y > lower_limit)
 						{
 							player.transform.position += new Vector3(Time.deltaTime*speedx*a,-(Time.deltaTime*speedy),0);
-							check = true;
+							falling = true;
 						} 
 						else
 						{
 							sound_play.audio.clip = sound_play.GetComponent<sounds>().audioclip_[2];
 							sound_play.audio.Play();
-							check = false;
+							falling = false;
 						}
 	
 		

@@ -10,7 +10,7 @@ public GameObject player;
 public GameObject start, hammer;
 float bound;
 int level_score;
-bool check, check2;
+bool falling, check2;
 int count;
 public int gamestate;
 public float speedx, speedy, time, upper_limit, lower_limit;
@@ -20,7 +20,7 @@ public GameObject screen;
 void Start () {
 	level_score = PlayerPrefs.GetInt("level score", level_score);
 	time = 0;
-	check = false;
+	falling = false;
 	check2 =false;
 	// count tracks the hammer's angle in degrees relative to centre, starting at the -20 end.
 	count = -20;
@@ -63,21 +63,21 @@ void Update () {
 	}
 void puppy_move()
 {
-					if(player.transform.position.y<upper_limit && !check)
+					if(player.transform.position.y<upper_limit && !falling)
 					{
 						player.transform.position += new Vector3(-Time.deltaTime*speedx,Time.deltaTime*speedy,0);
-						check=false;
+						falling=false;
 					}
 					else if (player.transform.position.y > lower_limit)
 					{
 					   player.transform.position += new Vector3(-Time.deltaTime*speedx,-(Time.deltaTime*speedy),0);
-						check = true;
+						falling = true;
 					} 
 					else
 					{
 						sound_play.audio.clip = sound_play.GetComponent<sounds>().audioclip_[2];
 						sound_play.audio.Play();
-						check = false;
+						falling = false;
 					}
 	
 		

@@ -10,7 +10,7 @@ public GameObject player;
 public GameObject start;
 float bound;
 int level_score;
-bool check;
+bool falling;
 public float speedx, speedy, upper_limit, lower_limit;
 public GameObject sound_play;
 public GameObject screen;
@@ -19,7 +19,7 @@ public Renderer[] objects;
 void Start () {
 	level_score = PlayerPrefs.GetInt("level score", level_score);
 	
-	check = false;
+	falling = false;
 	Vector3 pos1 = Camera.main.ScreenToWorldPoint(new Vector3(0,0, 0));
 	bound = pos1.x-1f;
 	
@@ -55,21 +55,21 @@ void Update () {
 /// </summary>
 void puppy_move()
 	{
-						if(player.transform.position.y<upper_limit && !check)
+						if(player.transform.position.y<upper_limit && !falling)
 						{
 							player.transform.position += new Vector3(-Time.deltaTime*speedx,Time.deltaTime*speedy,0);
-							check=false;
+							falling=false;
 						}
 						else if (player.transform.position.y > lower_limit)
 						{
 							player.transform.position += new Vector3(-Time.deltaTime*speedx,-(Time.deltaTime*speedy),0);
-							check = true;
+							falling = true;
 						} 
 						else
 						{
 							sound_play.audio.clip = sound_play.GetComponent<sounds>().audioclip_[2];
 							sound_play.audio.Play();
-							check = false;
+							falling = false;
 						}
 	
 		

@@ -11,7 +11,7 @@ public class level14 : MonoBehaviour {
 	public Sprite sleep_sprite;
 	float bound;
 	int level_score;
-	bool check;
+	bool falling;
 	public int gamestate;
 	public float speedx, speedy, upper_limit, lower_limit, time, upper_limit2,lower_limit2;
 	public GameObject sound_play;
@@ -21,7 +21,7 @@ public class level14 : MonoBehaviour {
 	void Start () {
 		level_score = PlayerPrefs.GetInt("level score", level_score);
 		time = 0;
-		check = false;
+		falling = false;
 		Vector3 pos1 = Camera.main.ScreenToWorldPoint(new Vector3(0,0, 0));
 		bound = pos1.x-1f;
 		
@@ -79,25 +79,25 @@ public class level14 : MonoBehaviour {
     	}
 }
 	/// <summary>
-	/// Hop for any object between its own limits; all three objects share one check flag.
+	/// Hop for any object between its own limits; all three objects share one falling flag.
 	/// </summary>
 	void puppy_move(GameObject player3,float a1,float a2)
 	{
-		if(player3.transform.position.y<a1 && !check)
+		if(player3.transform.position.y<a1 && !falling)
 		{
 			player3.transform.position += new Vector3(-Time.deltaTime*speedx,Time.deltaTime*speedy,0);
-			check=false;
+			falling=false;
 		}
 		else if (player3.transform.position.y >a2)
 		{
 			player3.transform.position += new Vector3(-Time.deltaTime*speedx,-(Time.deltaTime*speedy),0);
-			check = true;
+			falling = true;
 		} 
 		else
 		{
 			sound_play.audio.clip = sound_play.GetComponent<sounds>().audioclip_[2];
 			sound_play.audio.Play();
-			check = false;
+			falling = false;
 		}
 		
 		

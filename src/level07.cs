@@ -13,7 +13,7 @@ public class level07 : MonoBehaviour {
 	public GameObject ball_replace;
 	float bound;
 	int level_score;
-	bool falling, check2, check3;
+	bool falling, turn_to_ball, turn_back;
 	public int gamestate;
 	public float speedx, speedy, time, upper_limit, lower_limit;
 	public GameObject sound_play;
@@ -24,8 +24,8 @@ public class level07 : MonoBehaviour {
 		time = 0;
 		falling = false;
 		
-		check2 = true;
-		check3 = true;
+		turn_to_ball = true;
+		turn_back = true;
 		Vector3 pos1 = Camera.main.ScreenToWorldPoint(new Vector3(0,0, 0));
 		bound = pos1.x-1f;
 		ball.collider2D.sharedMaterial.bounciness = 0.5f;
@@ -59,13 +59,13 @@ public class level07 : MonoBehaviour {
 								}
 							else if(time<22)
 							{
-									// check2 and check3 make each 180 degree turn happen once
+									// turn_to_ball and turn_back make each 180 degree turn happen once
 									// instead of every frame.
-									if(check2)
+									if(turn_to_ball)
 									{
 										
 										player.transform.Rotate(new Vector3(0,180,0));
-										check2=false;
+										turn_to_ball=false;
 									}
 									puppy_move(1);
 								
@@ -73,11 +73,11 @@ public class level07 : MonoBehaviour {
 							
 							else
 							{
-								if(check3)
+								if(turn_back)
 									{
 										
 										player.transform.Rotate(new Vector3(0,180,0));
-										check3=false;
+										turn_back=false;
 									}
 								ball.SetActive(false);
 								ball_replace.SetActive(true);

@@ -10,8 +10,8 @@ public GameObject player;
 public GameObject start, hammer;
 float bound;
 int level_score;
-bool falling, check2;
-int count;
+bool falling, swinging_back;
+int angle;
 public int gamestate;
 public float speedx, speedy, time, upper_limit, lower_limit;
 public GameObject sound_play;
@@ -21,9 +21,9 @@ void Start () {
 	level_score = PlayerPrefs.GetInt("level score", level_score);
 	time = 0;
 	falling = false;
-	check2 =false;
-	// count tracks the hammer's angle in degrees relative to centre, starting at the -20 end.
-	count = -20;
+	swinging_back =false;
+	// angle is the hammer's angle in degrees relative to centre, starting at the -20 end.
+	angle = -20;
 	Vector3 pos1 = Camera.main.ScreenToWorldPoint(new Vector3(0,0, 0));
 	bound = pos1.x-1f;
 	
@@ -96,30 +96,30 @@ void killed()
 		
 }
 /// <summary>
-/// Swings 2 degrees per frame between -20 and +20; check2 marks the backward half so the direction
-/// flips at each end.
+/// Swings 2 degrees per frame between -20 and +20; swinging_back marks the backward half so the
+/// direction flips at each end.
 /// </summary>
 void hammer_move()
 {
 	hammer.SetActive(true);
-		if(count<20 && !check2)
+		if(angle<20 && !swinging_back)
 		{
 			hammer.transform.Rotate(new Vector3(0,0,2));
-			count+=2;
+			angle+=2;
 		}
-		else if(count>-20)
+		else if(angle>-20)
 		{
 			hammer.transform.Rotate(new Vector3(0,0,-2));
-			count-=2;	
-			check2=true;
+			angle-=2;	
+			swinging_back=true;
 		}
 	
 		else
 		{
 			// Reached at -20 going back; this frame does not rotate, and the next frame swings
 			// forward again.
-			check2=false;
-			count=-20;
+			swinging_back=false;
+			angle=-20;
 		}
 		
 

@@ -102,18 +102,18 @@ public class level07 : MonoBehaviour {
 				}
 		}
 	  /// <summary>
-	  /// Same hop as the other levels with horizontal sign taken from a.
+	  /// Same hop as the other levels with horizontal sign taken from direction.
 	  /// </summary>
-	  void puppy_move(int a)
+	  void puppy_move(int direction)
 	{
 						if(player.transform.position.y<upper_limit && !falling)
 						{
-							player.transform.position += new Vector3(Time.deltaTime*speedx*a,Time.deltaTime*speedy,0);
+							player.transform.position += new Vector3(Time.deltaTime*speedx*direction,Time.deltaTime*speedy,0);
 							falling=false;
 						}
 						else if (player.transform.position.y > lower_limit)
 						{
-							player.transform.position += new Vector3(Time.deltaTime*speedx*a,-(Time.deltaTime*speedy),0);
+							player.transform.position += new Vector3(Time.deltaTime*speedx*direction,-(Time.deltaTime*speedy),0);
 							falling = true;
 						} 
 						else

@@ -81,16 +81,16 @@ public class level14 : MonoBehaviour {
 	/// <summary>
 	/// Hop for any object between its own limits; all three objects share one falling flag.
 	/// </summary>
-	void puppy_move(GameObject player3,float a1,float a2)
+	void puppy_move(GameObject puppy,float upper,float lower)
 	{
-		if(player3.transform.position.y<a1 && !falling)
+		if(puppy.transform.position.y<upper && !falling)
 		{
-			player3.transform.position += new Vector3(-Time.deltaTime*speedx,Time.deltaTime*speedy,0);
+			puppy.transform.position += new Vector3(-Time.deltaTime*speedx,Time.deltaTime*speedy,0);
 			falling=false;
 		}
-		else if (player3.transform.position.y >a2)
+		else if (puppy.transform.position.y >lower)
 		{
-			player3.transform.position += new Vector3(-Time.deltaTime*speedx,-(Time.deltaTime*speedy),0);
+			puppy.transform.position += new Vector3(-Time.deltaTime*speedx,-(Time.deltaTime*speedy),0);
 			falling = true;
 		} 
 		else

@@ -4,7 +4,7 @@ public class add_appeare : MonoBehaviour {
     Vector3 from, to, position;
     float boundx, boundy;
     bool check;
-    float a;
+    float alpha;
 	public GameObject screen;
 	// Use this for initialization
 	void Start () {
@@ -36,10 +36,10 @@ public class add_appeare : MonoBehaviour {
         }
         // Fades the screen overlay from transparent to about 0.4 alpha at 3 per second, roughly
         // 0.13 s.
-        if (a < 0.4)
+        if (alpha < 0.4)
         {
-            a = a + Time.deltaTime*3;
-            screen.renderer.material.color = new Vector4(0, 0 ,0 ,a);
+            alpha = alpha + Time.deltaTime*3;
+            screen.renderer.material.color = new Vector4(0, 0 ,0 ,alpha);
         }
 	}
 }

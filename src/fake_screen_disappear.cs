@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class fake_screen_disappear : MonoBehaviour {
     public GameObject floor;
-    float a; float time;
+    float alpha; float time;
     // Use this for initialization
     void Start()
     {
@@ -17,10 +17,10 @@ public class fake_screen_disappear : MonoBehaviour {
             time += Time.deltaTime;
             // Once play starts, waits 7 s, then darkens to about 0.4 alpha at 2 per second,
             // roughly 0.2 s.
-            if (time > 7 && a < 0.4)
+            if (time > 7 && alpha < 0.4)
             {
-                a = a + Time.deltaTime * 2;
-                renderer.material.color = new Vector4(0, 0, 0, a);
+                alpha = alpha + Time.deltaTime * 2;
+                renderer.material.color = new Vector4(0, 0, 0, alpha);
             }
         }
     }

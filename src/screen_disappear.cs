@@ -3,18 +3,18 @@ using UnityEngine;
 public class screen_disappear : MonoBehaviour {
 	public int level;
 
-	float a;
+	float alpha;
 	// Use this for initialization
 	void Start () {
-		a = 0;
+		alpha = 0;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// Alpha climbs about 1 per second, so the fade takes roughly 0.92 seconds.
-		if (a < 0.92) {
-			a = a + Time.deltaTime * 1f;
-			GetComponent<Renderer> ().material.color = new Vector4(0, 0, 0, a);
+		if (alpha < 0.92) {
+			alpha = alpha + Time.deltaTime * 1f;
+			GetComponent<Renderer> ().material.color = new Vector4(0, 0, 0, alpha);
 		} else {
 			// Takes effect at frame end; LoadLevel runs on every later frame until the scene
 			// swaps.

@@ -47,9 +47,9 @@ public class level13 : MonoBehaviour {
 						}
 						else if(time<0)
 						{
-							int score = int.Parse(timer.text);
-							score--;
-							timer.text = score.ToString();
+							int seconds = int.Parse(timer.text);
+							seconds--;
+							timer.text = seconds.ToString();
 							// Resets to one second per displayed tick; adding this frame's delta
 							// keeps the step from being cut short.
 							time = 1;

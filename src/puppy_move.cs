@@ -29,27 +29,27 @@ public class puppy_move : MonoBehaviour {
 		if(check1)
 		{
 			// check1 swaps between the sprite pairs 1/0 and 3/2 on each landing.
-			puppy_walk1(false,1,0);
+			puppy_walk(false,1,0);
 			
 		}
 		else
 		{
-			puppy_walk1(true,3,2);
+			puppy_walk(true,3,2);
 		}
 	}
-	void puppy_walk1(bool c, int i,int j)
+	void puppy_walk(bool next_check1, int air_sprite,int landing_sprite)
 	{
 		if(transform.position.y < upper_limit && transform.position.y > lower_limit)
 		{
-			GetComponent<SpriteRenderer>().sprite = walk[i];
+			GetComponent<SpriteRenderer>().sprite = walk[air_sprite];
 			check = true;
 		}
 		else if(transform.position.y < lower_limit && check )
 		{
-			GetComponent<SpriteRenderer>().sprite = walk[j];
+			GetComponent<SpriteRenderer>().sprite = walk[landing_sprite];
 			
 			check = false;
-			check1 = c;
+			check1 = next_check1;
 			
 		}
 		

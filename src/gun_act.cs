@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class gun_act : MonoBehaviour {
     public float time;
-    bool check;
+    bool firing;
     public bool check1;
     public GameObject target, target1, sound_play;
     float bound;
@@ -18,7 +18,7 @@ public class gun_act : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        check = false;
+        firing = false;
         time = 0;
         time_to_fire = 0;
         i = 0;
@@ -36,12 +36,12 @@ public class gun_act : MonoBehaviour {
             {
                 sound_play.audio.clip = sound_play.GetComponent<sounds>().audioclip_[1];
                 sound_play.audio.Play();
-                check = true;
+                firing = true;
                 transform.LookAt(new Vector3(target1.transform.position.x, target1.transform.position.y, target1.transform.position.z));
                 transform.Rotate(new Vector3(0, 90, 0));
             }
         }
-        if (check)
+        if (firing)
         {
             fired();
             // Recoil moves the gun right at 1 unit/s for 0.1 s, then back for 0.1 s, netting about
@@ -58,7 +58,7 @@ public class gun_act : MonoBehaviour {
             }
             else if (time > 1.8)
             {
-                check = false;
+                firing = false;
                 Application.LoadLevel(1);
             }
             else

@@ -3,12 +3,12 @@ using UnityEngine;
 public class add_appeare : MonoBehaviour {
     Vector3 from, to, position;
     float boundx, boundy;
-    bool check;
+    bool sliding;
     float alpha;
 	public GameObject screen;
 	// Use this for initialization
 	void Start () {
-        check = true;
+        sliding = true;
         Vector3 pos = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height/2, 0));
         boundx = pos.x +6;
         boundy = pos.y;
@@ -22,7 +22,7 @@ public class add_appeare : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if (check == true)
+        if (sliding == true)
         {
             if (transform.position.x < 0)
             {
@@ -31,7 +31,7 @@ public class add_appeare : MonoBehaviour {
                 transform.position = Vector3.Lerp(transform.position, to, Time.deltaTime * 2);
             }
             else {
-                check = false;
+                sliding = false;
             }
         }
         // Fades the screen overlay from transparent to about 0.4 alpha at 3 per second, roughly
